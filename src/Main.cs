@@ -522,10 +522,10 @@ namespace SpeedSink
         {
             fullPath = Path.GetFullPath(fullPath);
             startPath = Path.GetFullPath(startPath);
-            // The start path is trimmed of separators so that a root with a trailing backslash
-            // splits the same way as one without. The full path is not trimmed, because its last
-            // segment is the file name.
-            var startPathDirectories = startPath.Trim(Path.DirectorySeparatorChar).Split(Path.DirectorySeparatorChar);
+            // The start path is trimmed of trailing separators so that a root with a trailing
+            // backslash splits the same way as one without. The full path is not trimmed, because
+            // its last segment is the file name.
+            var startPathDirectories = startPath.TrimEnd(Path.DirectorySeparatorChar).Split(Path.DirectorySeparatorChar);
             var fullPathParts = fullPath.Split(Path.DirectorySeparatorChar);
             int index = 0;
             for (; index < startPathDirectories.Length; index++)
@@ -823,15 +823,15 @@ namespace SpeedSink
         }
 
         /// <summary>
-        /// getFileList recurses into subfolders through the one-argument overload, which uses the
-        /// whole pattern text or "*" when it is empty. So only the top level of the path is
-        /// filtered with the pattern passed in. A missing path, an IO error or an invalid path name
-        /// is rethrown as an Exception with a readable message. A path that is too long, or any
-        /// other error, silently returns whatever had been collected so far.
+        /// getFileList recurses into subfolders with the pattern passed in, or "*" when it is
+        /// empty, so every level of the path is filtered with it. A missing path, an IO error or an
+        /// invalid path name is rethrown as an Exception with a readable message. A path that is
+        /// too long, or any other error, silently returns whatever had been collected so far.
         /// </summary>
         private List<String> getFileList(String path, String pattern)
         {
             List<String> ret = new List<String>();
+            if (pattern == "") pattern = "*";
 
             try
             {
@@ -844,7 +844,7 @@ namespace SpeedSink
 
                 foreach (String folder in Directory.GetDirectories(path))
                 {
-                    foreach (String file in getFileList(folder))
+                    foreach (String file in getFileList(folder, pattern))
                     {
                         this.status("Found file '" + file + "'");
                         ret.Add(file);
