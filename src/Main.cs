@@ -309,7 +309,7 @@ namespace SpeedSink
             {
                 // The error message is shown to the user, and the full exception text goes only to
                 // the log.
-                this.status("Error: " + e.Message, e.ToString(), false);
+                this.status("Error: " + e.Message, e.ToString(), true);
                 hadError = true;
             }
             finally
