@@ -9,8 +9,9 @@ public class StartTests
     [Fact]
     public void StartShowsSavedSettings()
     {
-        SpeedSink.Properties.Settings.Default.Path1 = "/one";
-        SpeedSink.Properties.Settings.Default.Path2Check = true;
+        Window.Defaults();
+        Window.Settings.Path1 = "/one";
+        Window.Settings.Path2Check = true;
         var thread = new Thread(() => typeof(Main).Assembly.EntryPoint.Invoke(null, null));
         thread.Start();
         Main main = null;

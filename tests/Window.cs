@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -32,11 +34,22 @@ static class Window
     }
 
     /// <summary>
-    /// Sets the saved settings back to their defaults, then opens the window.
+    /// Sets the settings back to their defaults, whatever an earlier test saved.
+    /// </summary>
+    public static void Defaults()
+    {
+        foreach (SettingsProperty property in Settings.Properties)
+        {
+            Settings[property.Name] = TypeDescriptor.GetConverter(property.PropertyType).ConvertFromString((String)property.DefaultValue);
+        }
+    }
+
+    /// <summary>
+    /// Opens the window with the default settings, the two locations and what setUp sets.
     /// </summary>
     public static Main Open(String path1, String path2, Action setUp = null)
     {
-        Settings.Reset();
+        Defaults();
         Settings.Path1 = path1;
         Settings.Path2 = path2;
         if (setUp != null) setUp();
@@ -76,7 +89,7 @@ static class Window
         timer.Interval = 100;
         timer.Tick += (sender, e) =>
         {
-            T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+            T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(form => form.Modal);
             if (dialog != null)
             {
                 timer.Stop();
@@ -84,5 +97,21 @@ static class Window
             }
         };
         timer.Start();
+    }
+
+    /// <summary>
+    /// Clicks the button of a dialog that has the given text.
+    /// </summary>
+    public static void Click(Control dialog, String text)
+    {
+        foreach (Control control in dialog.Controls)
+        {
+            if (control is Button && control.Text.Replace("&", "") == text)
+            {
+                ((Button)control).PerformClick();
+                return;
+            }
+            Click(control, text);
+        }
     }
 }
