@@ -15,6 +15,8 @@ namespace SpeedSink
         private String log = "";
         private Boolean hadError = false;
         private Boolean wasVisible = true;
+        // Under Mono a change of ShowInTaskbar recreates the window and raises Load again.
+        private Boolean loaded = false;
 
         public Main()
         {
@@ -25,6 +27,9 @@ namespace SpeedSink
 
         private void Main_Load(object sender, EventArgs e)
         {
+            if (loaded) return;
+            loaded = true;
+
             this.txtFrom.Text = Properties.Settings.Default.Path1;
             this.txtTo.Text = Properties.Settings.Default.Path2;
             this.txtPattern.Text = Properties.Settings.Default.Pattern;
@@ -35,6 +40,9 @@ namespace SpeedSink
             {
                 this.ShowInTaskbar = false;
                 this.Visible = false;
+                // Load runs inside Show, which makes the window visible after Load returns, so
+                // the window is hidden again once Show is done.
+                this.BeginInvoke(new MethodInvoker(this.Hide));
 
                 this.notIcon.Visible = true;
 
@@ -117,8 +125,8 @@ namespace SpeedSink
 
         private void btnSync_Click(object sender, EventArgs e)
         {
-            // When multithreading is on, Sync runs on a worker thread, and status updates reach
-            // the UI through Invoke.
+            // When multithreading is on, Sync runs on a worker thread, and status and window
+            // updates reach the UI through Invoke.
             if (Properties.Settings.Default.Multithreading)
             {
                 System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(Sync));
@@ -322,21 +330,25 @@ namespace SpeedSink
                 hadError = false;
                 this.status("Done" + withError + " (" + ts.TotalSeconds + "s)", "", true);
 
-                // If autosync showed the window only for this run, it is hidden again afterwards.
-                if (Properties.Settings.Default.AutoSync && !wasVisible)
+                // The window and the tray are changed on the form's thread, as status() does.
+                this.Invoke(new MethodInvoker(delegate
                 {
-                    this.ShowInTaskbar = false;
-                    this.Visible = false;
-                    notIcon.Text = "Show SpeedSync";
-                    showHideItem.Text = "Show SpeedSync";
-                }
+                    // If autosync showed the window only for this run, it is hidden again afterwards.
+                    if (Properties.Settings.Default.AutoSync && !wasVisible)
+                    {
+                        this.ShowInTaskbar = false;
+                        this.Visible = false;
+                        notIcon.Text = "Show SpeedSync";
+                        showHideItem.Text = "Show SpeedSync";
+                    }
 
-                wasVisible = true;
+                    wasVisible = true;
 
-                if (Properties.Settings.Default.AutoSync)
-                {
-                    notIcon.ShowBalloonTip(2 * 1000, "Autosync Complete", "The autosync has completed.", ToolTipIcon.Info);
-                }
+                    if (Properties.Settings.Default.AutoSync)
+                    {
+                        notIcon.ShowBalloonTip(2 * 1000, "Autosync Complete", "The autosync has completed.", ToolTipIcon.Info);
+                    }
+                }));
             }
 
             // Every sync that runs with these settings creates two new watchers, and earlier
@@ -375,14 +387,17 @@ namespace SpeedSink
                 watcherFrom.Renamed += new RenamedEventHandler(LocOneRenamed);
                 watcherTo.Renamed += new RenamedEventHandler(LocTwoRenamed);
 
+                watcherFrom.SynchronizingObject = this;
+                watcherTo.SynchronizingObject = this;
+
                 watcherFrom.EnableRaisingEvents = true;
                 watcherTo.EnableRaisingEvents = true;
             }
         }
 
         /// <summary>
-        /// The watcher handlers copy or rename the changed file on the other side. Any failure,
-        /// such as the file still being locked, is ignored.
+        /// The watcher handlers copy or rename the changed file on the other side, on the form's
+        /// thread. Any failure, such as the file still being locked, is ignored.
         /// </summary>
         public void LocOneChanged(object source, FileSystemEventArgs e)
         {
@@ -399,8 +414,13 @@ namespace SpeedSink
 
                 String file = this.GetRelativePath(e.FullPath, this.txtFrom.Text);
 
-                this.status("Copying '" + file + "'");
-                File.Copy(e.FullPath, Path.Combine(this.txtTo.Text, file), true);
+                // As in Sync, only a newer file replaces the other side's copy, so the copy
+                // does not come back through the other watcher.
+                if (File.GetLastWriteTime(e.FullPath) > File.GetLastWriteTime(Path.Combine(this.txtTo.Text, file)))
+                {
+                    this.status("Copying '" + file + "'");
+                    File.Copy(e.FullPath, Path.Combine(this.txtTo.Text, file), true);
+                }
 
                 if (displayWhileSyncing)
                 {
@@ -458,8 +478,13 @@ namespace SpeedSink
 
                 String file = this.GetRelativePath(e.FullPath, this.txtTo.Text);
 
-                this.status("Copying '" + file + "'");
-                File.Copy(e.FullPath, Path.Combine(this.txtFrom.Text, file), true);
+                // As in Sync, only a newer file replaces the other side's copy, so the copy
+                // does not come back through the other watcher.
+                if (File.GetLastWriteTime(e.FullPath) > File.GetLastWriteTime(Path.Combine(this.txtFrom.Text, file)))
+                {
+                    this.status("Copying '" + file + "'");
+                    File.Copy(e.FullPath, Path.Combine(this.txtFrom.Text, file), true);
+                }
 
                 if (displayWhileSyncing)
                 {
