@@ -13,6 +13,7 @@ public class StartTests
         Window.Settings.Path1 = "/one";
         Window.Settings.Path2Check = true;
         var thread = new Thread(() => typeof(Main).Assembly.EntryPoint.Invoke(null, null));
+        thread.IsBackground = true;
         thread.Start();
         Main main = null;
         for (int i = 0; i < 100 && main == null; i++)

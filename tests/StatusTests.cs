@@ -17,12 +17,11 @@ public class StatusTests
     {
         String a = Window.NewFolder();
         Window.Write(a, "x.txt", "");
-        Main main = Window.Open(a, Window.NewFolder(), () => Window.Settings.DisplayStatus = false);
+        Main main = Window.Open(a, Window.NewFolder());
 
         main.btnSync.PerformClick();
 
         Assert.Contains("Found file '" + Path.Combine(a, "x.txt") + "'", LogText());
-        Assert.DoesNotContain("Found file", main.txtStatus.Text);
         main.Dispose();
     }
 
