@@ -17,6 +17,8 @@ namespace SpeedSink
         private Boolean wasVisible = true;
         // Under Mono a change of ShowInTaskbar recreates the window and raises Load again.
         private Boolean loaded = false;
+        private FileSystemWatcher watcherFrom;
+        private FileSystemWatcher watcherTo;
 
         public Main()
         {
@@ -236,7 +238,8 @@ namespace SpeedSink
 
                     // The newer last-write time wins in either direction, and equal times copy
                     // nothing. When an UnauthorizedAccessException is thrown, only that file is
-                    // skipped and the loop moves on to the next one.
+                    // skipped, and an IOException, such as a locked file, is shown as an error;
+                    // either way the loop moves on to the next one.
                     if (lastModifiedSource.CompareTo(lastModifiedDestination) > 0)
                     {
                         try
@@ -247,6 +250,11 @@ namespace SpeedSink
                         catch (UnauthorizedAccessException)
                         {
                             continue;
+                        }
+                        catch (IOException e)
+                        {
+                            this.status("Error: " + e.Message, e.ToString(), true);
+                            hadError = true;
                         }
                     }
                     else if (lastModifiedSource.CompareTo(lastModifiedDestination) < 0)
@@ -259,6 +267,11 @@ namespace SpeedSink
                         catch (UnauthorizedAccessException)
                         {
 
+                        }
+                        catch (IOException e)
+                        {
+                            this.status("Error: " + e.Message, e.ToString(), true);
+                            hadError = true;
                         }
                     }
                 }
@@ -286,6 +299,11 @@ namespace SpeedSink
                     {
 
                     }
+                    catch (IOException e)
+                    {
+                        this.status("Error: " + e.Message, e.ToString(), true);
+                        hadError = true;
+                    }
                 }
 
                 foreach (String file in remove)
@@ -310,6 +328,11 @@ namespace SpeedSink
                     catch (UnauthorizedAccessException)
                     {
 
+                    }
+                    catch (IOException e)
+                    {
+                        this.status("Error: " + e.Message, e.ToString(), true);
+                        hadError = true;
                     }
                 }
             }
@@ -351,12 +374,14 @@ namespace SpeedSink
                 }));
             }
 
-            // Every sync that runs with these settings creates two new watchers, and earlier
-            // watchers are not removed.
-            if (Properties.Settings.Default.AutoSync && Properties.Settings.Default.SyncFileChange)
+            // Every sync that runs with these settings replaces the two watchers of the sync
+            // before it. A location that does not exist is not watched.
+            if (Properties.Settings.Default.AutoSync && Properties.Settings.Default.SyncFileChange && Directory.Exists(this.txtFrom.Text) && Directory.Exists(this.txtTo.Text))
             {
-                FileSystemWatcher watcherFrom = new FileSystemWatcher();
-                FileSystemWatcher watcherTo = new FileSystemWatcher();
+                if (watcherFrom != null) watcherFrom.Dispose();
+                if (watcherTo != null) watcherTo.Dispose();
+                watcherFrom = new FileSystemWatcher();
+                watcherTo = new FileSystemWatcher();
 
                 watcherFrom.Path = this.txtFrom.Text;
                 watcherTo.Path = this.txtTo.Text;
@@ -406,7 +431,7 @@ namespace SpeedSink
                 var displayWhileSyncing = Properties.Settings.Default.ShowWhileSync;
                 Boolean wasVisible = false;
 
-                if (displayWhileSyncing)
+                if (displayWhileSyncing && !this.Visible)
                 {
                     this.Show();
                     wasVisible = true;
@@ -419,6 +444,7 @@ namespace SpeedSink
                 if (File.GetLastWriteTime(e.FullPath) > File.GetLastWriteTime(Path.Combine(this.txtTo.Text, file)))
                 {
                     this.status("Copying '" + file + "'");
+                    if (Directory.Exists(this.txtTo.Text)) CreateDirectory(new DirectoryInfo(Path.GetDirectoryName(Path.Combine(this.txtTo.Text, file))));
                     File.Copy(e.FullPath, Path.Combine(this.txtTo.Text, file), true);
                 }
 
@@ -440,7 +466,7 @@ namespace SpeedSink
                 var displayWhileSyncing = Properties.Settings.Default.ShowWhileSync;
                 Boolean wasVisible = false;
 
-                if (displayWhileSyncing)
+                if (displayWhileSyncing && !this.Visible)
                 {
                     this.Show();
                     wasVisible = true;
@@ -470,7 +496,7 @@ namespace SpeedSink
                 var displayWhileSyncing = Properties.Settings.Default.ShowWhileSync;
                 Boolean wasVisible = false;
 
-                if (displayWhileSyncing)
+                if (displayWhileSyncing && !this.Visible)
                 {
                     this.Show();
                     wasVisible = true;
@@ -483,6 +509,7 @@ namespace SpeedSink
                 if (File.GetLastWriteTime(e.FullPath) > File.GetLastWriteTime(Path.Combine(this.txtFrom.Text, file)))
                 {
                     this.status("Copying '" + file + "'");
+                    if (Directory.Exists(this.txtFrom.Text)) CreateDirectory(new DirectoryInfo(Path.GetDirectoryName(Path.Combine(this.txtFrom.Text, file))));
                     File.Copy(e.FullPath, Path.Combine(this.txtFrom.Text, file), true);
                 }
 
@@ -504,7 +531,7 @@ namespace SpeedSink
                 var displayWhileSyncing = Properties.Settings.Default.ShowWhileSync;
                 Boolean wasVisible = false;
 
-                if (displayWhileSyncing)
+                if (displayWhileSyncing && !this.Visible)
                 {
                     this.Show();
                     wasVisible = true;
@@ -835,7 +862,7 @@ namespace SpeedSink
 
             if(result == DialogResult.Yes)
             {
-                var files = getFileList(txtTo.Text);
+                var files = getFileList(txtTo.Text, this.getPatterns(this.txtPattern.Text, '|')[1]);
 
                 foreach(var file in files)
                 {

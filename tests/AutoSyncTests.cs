@@ -121,4 +121,27 @@ public class AutoSyncTests
         Assert.True(Window.Until(() => File.Exists(Path.Combine(b, "y.txt"))));
         main.Dispose();
     }
+
+    [Fact]
+    public void EachSyncLeavesOnePairOfWatchersAndABadLocationIsAnError()
+    {
+        Main main = Window.Open(Window.NewFolder(), Window.NewFolder(), () =>
+        {
+            Window.Settings.AutoSync = true;
+            Window.Settings.SyncFileChange = true;
+        });
+        TrayItem(main, "forceSyncItem").PerformClick();
+        Window.Pump(500);
+        int handles = Directory.GetFiles("/proc/self/fd").Length;
+
+        TrayItem(main, "forceSyncItem").PerformClick();
+        TrayItem(main, "forceSyncItem").PerformClick();
+        Window.Pump(500);
+        Assert.True(Directory.GetFiles("/proc/self/fd").Length < handles + 4);
+
+        main.txtFrom.Text = "/no/such/folder";
+        TrayItem(main, "forceSyncItem").PerformClick();
+        Assert.Contains("] Done with errors (", main.txtStatus.Text);
+        main.Dispose();
+    }
 }

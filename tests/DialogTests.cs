@@ -83,4 +83,20 @@ public class DialogTests
         Assert.True(File.Exists(Path.Combine(b, "keep.txt")));
         main.Dispose();
     }
+
+    [Fact]
+    public void ForceUsesLocationTwosHalfOfASplitPattern()
+    {
+        String a = Window.NewFolder(), b = Window.NewFolder();
+        Window.Write(b, "old.md", "");
+        Window.Write(b, "keep.txt", "");
+        Main main = Window.Open(a, b, () => Window.Settings.Pattern = "*.txt|*.md");
+        Window.OnDialog<Form>(dialog => Window.Click(dialog, "Yes"));
+
+        ((Button)main.tableLayoutPanel2.Controls["btnForce"]).PerformClick();
+
+        Assert.False(File.Exists(Path.Combine(b, "old.md")));
+        Assert.True(File.Exists(Path.Combine(b, "keep.txt")));
+        main.Dispose();
+    }
 }

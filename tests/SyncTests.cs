@@ -74,6 +74,27 @@ public class SyncTests
         main.Dispose();
     }
 
+    [Fact]
+    public void ALockedFileIsAnErrorAndTheOtherFilesStillSync()
+    {
+        String a = Window.NewFolder(), b = Window.NewFolder();
+        Window.Write(a, "both.txt", "new");
+        String locked = Window.Write(b, "both.txt", "old");
+        File.SetLastWriteTime(locked, DateTime.Now.AddHours(-1));
+        Window.Write(a, "x.txt", "only in 1");
+        Main main = Window.Open(a, b);
+
+        using (new FileStream(locked, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+        {
+            main.btnSync.PerformClick();
+        }
+
+        Assert.True(File.Exists(Path.Combine(b, "x.txt")));
+        Assert.Contains("Error: ", main.txtStatus.Text);
+        Assert.Contains("] Done with errors (", main.txtStatus.Text);
+        main.Dispose();
+    }
+
     [Theory]
     [InlineData("", "Error: Please enter a path in Location 1.")]
     [InlineData("/no/such/folder", "does not exist")]
