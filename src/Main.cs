@@ -183,10 +183,10 @@ namespace SpeedSink
                 // Each location is scanned with its own half of the pattern.
                 List<String> locOne = this.getFileList(this.txtFrom.Text, patterns[0]);
                 this.status("Scanning for files in '" + this.txtTo.Text + "'...", "", true);
-                List<String> locOneScan = this.getFileList(this.txtTo.Text, patterns[1]);
+                List<String> locTwo = this.getFileList(this.txtTo.Text, patterns[1]);
 
                 List<String> tempFL = new List<String>(locOne);
-                List<String> tempFR = new List<String>(locOneScan);
+                List<String> tempFR = new List<String>(locTwo);
                 var same = new List<String>();
                 var add = new List<String>();
                 var remove = new List<String>();
@@ -200,25 +200,25 @@ namespace SpeedSink
                     tempFL.Add(this.GetRelativePath(file, this.txtFrom.Text));
                 }
 
-                foreach (String file in locOneScan)
+                foreach (String file in locTwo)
                 {
                     tempFR.Remove(file);
                     tempFR.Add(this.GetRelativePath(file, this.txtTo.Text));
                 }
 
                 locOne = tempFL;
-                locOneScan = tempFR;
+                locTwo = tempFR;
 
                 // A file found under both roots is moved into "same", and a file found only in
-                // Location 1 goes into "add". Matching entries are removed from locOneScan as they
+                // Location 1 goes into "add". Matching entries are removed from locTwo as they
                 // are found, so whatever remains afterwards exists only in Location 2. Matching
                 // uses List.Contains, which is an ordinal, case-sensitive string compare.
                 foreach (String file in locOne)
                 {
-                    if (locOneScan.Contains(file))
+                    if (locTwo.Contains(file))
                     {
                         same.Add(file);
-                        locOneScan.Remove(file);
+                        locTwo.Remove(file);
                     }
                     else
                     {
@@ -226,7 +226,7 @@ namespace SpeedSink
                     }
                 }
 
-                remove = locOneScan;
+                remove = locTwo;
 
                 foreach (String file in same)
                 {
