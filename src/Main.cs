@@ -429,12 +429,12 @@ namespace SpeedSink
             try
             {
                 var displayWhileSyncing = Properties.Settings.Default.ShowWhileSync;
-                Boolean wasVisible = false;
+                Boolean wasShown = false;
 
                 if (displayWhileSyncing && !this.Visible)
                 {
                     this.Show();
-                    wasVisible = true;
+                    wasShown = true;
                 }
 
                 String file = this.GetRelativePath(e.FullPath, this.txtFrom.Text);
@@ -450,7 +450,7 @@ namespace SpeedSink
 
                 if (displayWhileSyncing)
                 {
-                    if (wasVisible)
+                    if (wasShown)
                     {
                         this.Hide();
                     }
@@ -464,12 +464,12 @@ namespace SpeedSink
             try
             {
                 var displayWhileSyncing = Properties.Settings.Default.ShowWhileSync;
-                Boolean wasVisible = false;
+                Boolean wasShown = false;
 
                 if (displayWhileSyncing && !this.Visible)
                 {
                     this.Show();
-                    wasVisible = true;
+                    wasShown = true;
                 }
 
                 String newFile = this.GetRelativePath(e.FullPath, this.txtFrom.Text);
@@ -480,7 +480,7 @@ namespace SpeedSink
 
                 if (displayWhileSyncing)
                 {
-                    if (wasVisible)
+                    if (wasShown)
                     {
                         this.Hide();
                     }
@@ -494,12 +494,12 @@ namespace SpeedSink
             try
             {
                 var displayWhileSyncing = Properties.Settings.Default.ShowWhileSync;
-                Boolean wasVisible = false;
+                Boolean wasShown = false;
 
                 if (displayWhileSyncing && !this.Visible)
                 {
                     this.Show();
-                    wasVisible = true;
+                    wasShown = true;
                 }
 
                 String file = this.GetRelativePath(e.FullPath, this.txtTo.Text);
@@ -515,7 +515,7 @@ namespace SpeedSink
 
                 if (displayWhileSyncing)
                 {
-                    if (wasVisible)
+                    if (wasShown)
                     {
                         this.Hide();
                     }
@@ -529,12 +529,12 @@ namespace SpeedSink
             try
             {
                 var displayWhileSyncing = Properties.Settings.Default.ShowWhileSync;
-                Boolean wasVisible = false;
+                Boolean wasShown = false;
 
                 if (displayWhileSyncing && !this.Visible)
                 {
                     this.Show();
-                    wasVisible = true;
+                    wasShown = true;
                 }
 
                 String newFile = this.GetRelativePath(e.FullPath, this.txtTo.Text);
@@ -545,7 +545,7 @@ namespace SpeedSink
 
                 if (displayWhileSyncing)
                 {
-                    if (wasVisible)
+                    if (wasShown)
                     {
                         this.Hide();
                     }
