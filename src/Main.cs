@@ -554,17 +554,6 @@ namespace SpeedSink
             catch (Exception) { }
         }
 
-        private List<String> getFileList(String path)
-        {
-            var pattern = this.txtPattern.Text;
-            if(pattern == "")
-            {
-                pattern = "*";
-            }
-
-            return this.getFileList(path, pattern);
-        }
-
         /// <summary>
         /// GetRelativePath compares path segments case-insensitively. It returns fullPath unchanged
         /// when even the first segment differs, for example when the paths are on different drives.
